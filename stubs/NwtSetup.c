@@ -32,15 +32,15 @@ int NwtUninstallDriver(const char *hardwareId)
    static char text[65536];
    char *line;
    int found = 0;
-   FILE *store = fopen(STORE, "r");
-   if (!store)
+   FILE *store;
+   if (!hardwareId || !(store = fopen(STORE, "r")))
       return 0;
    text[fread(text, 1, sizeof text - 1, store)] = '\0';
    fclose(store);
    if (!(store = fopen(STORE, "w")))
       return 0;
    for (line = strtok(text, "\n"); line; line = strtok(NULL, "\n"))
-      if (hardwareId && strcasecmp(line, hardwareId) == 0)
+      if (strcasecmp(line, hardwareId) == 0)
          found = 1;
       else
          fprintf(store, "%s\n", line);
