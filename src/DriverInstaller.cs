@@ -84,7 +84,7 @@ namespace Welterex
 		       break;
       }
     }
-    catch(Exception)
+    catch(IndexOutOfRangeException)
     {
     }
       }

@@ -24,5 +24,13 @@ check "Welterex drivers uninstalled succesfully" /U
 check "There was error in uninstalling" /u
 check ""
 check "" /X
+# Without the setup library, install must fail, not exit quietly with success.
+cp -r "$(dirname "$app")/." nolib && rm nolib/libNwtSetup.dll.so
+if { nolib/Welterex /I; } >/dev/null 2>&1; then
+   failed=$((failed + 1))
+   echo "FAIL: Welterex /I without NwtSetup exited with success"
+else
+   passed=$((passed + 1))
+fi
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
