@@ -54,7 +54,7 @@ namespace Welterex
     {
       // Matching is case-insensitive, so "/i" and "/u" work too; any other argument falls through
       // the switch silently.
-      switch(args[0].ToUpper().ToString())
+      switch(args[0].ToUpper())
       {
         case "/I":
            fSuccess = NwtInstallDriver(strOpenInfName1,
